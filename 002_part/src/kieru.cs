@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections;
+
+public class kieru : MonoBehaviour {
+
+    public float Des;
+    public float Des2;
+
+	// Use this for initialization
+	void Start () {
+
+
+        StartCoroutine("WaitForIt");
+
+	}
+
+    IEnumerator WaitForIt()
+    {
+        float d;
+
+        // The lifetime is picked once, at random between Des and Des2 seconds.
+        d = Random.Range(Des, Des2);
+
+        yield return new WaitForSeconds(d);
+        Destroy(gameObject);
+    }
+}
