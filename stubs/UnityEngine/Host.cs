@@ -78,10 +78,10 @@ namespace UnityEngine
             routines.RemoveAll(r => r.owner.gameObject.destroyed);
             touching.RemoveWhere(pair => pair.Item1.gameObject.destroyed || pair.Item2.gameObject.destroyed);
             Input.down.Clear();
-            if (next != null)
+            if (next is int index)
             {
-                Load(next.Value);
                 next = null;
+                Load(index);
             }
         }
 
