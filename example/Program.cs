@@ -82,8 +82,9 @@ static void Surf()
     text.pixelOffset = new Vector2(20, -20);
     score.AddComponent<surf_score>();
     score.AddComponent<resizeText>();
-    new GameObject("bar").AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 640, 100);
-    Object.FindObjectOfType<GUITexture>().gameObject.AddComponent<resizeImg>();
+    var bar = new GameObject("bar");
+    bar.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 640, 100);
+    bar.AddComponent<resizeImg>();
 
     var zone = Put("Score_up", -3.5f, 1.5f).AddComponent<Score_up>();
     zone.speed = 10;
