@@ -53,11 +53,12 @@ static GameObject Put(string name, float x, float y, string tag = "Untagged", bo
     return obj;
 }
 
-static void Part<T>(string name, float x, float y) where T : MonoBehaviour, new()
+static GameObject Part<T>(string name, float x, float y) where T : MonoBehaviour, new()
 {
     var part = Put(name, x, y, "Player");
     part.AddComponent<SpriteRenderer>();
     part.AddComponent<T>();
+    return part;
 }
 
 // The legs move diagonally: the left up-left and down-left, the right up-right and down-right. The
@@ -65,12 +66,10 @@ static void Part<T>(string name, float x, float y) where T : MonoBehaviour, new(
 // down-right of it.
 static void Surf()
 {
-    Part<body_hantei>("momo_left", -2, 0);
+    Part<body_hantei>("momo_left", -2, 0).AddComponent<momo_left>().speed = 0.05f;
     Part<body_hanteiLL>("tumasaki1", -2, -2);
-    Part<body_hanteiR>("momo_right", 2, 0);
+    Part<body_hanteiR>("momo_right", 2, 0).AddComponent<momo_right>().speed = 0.05f;
     Part<body_hanteiRR>("tumasaki2", 2, -2);
-    GameObject.Find("momo_left").AddComponent<momo_left>().speed = 0.05f;
-    GameObject.Find("momo_right").AddComponent<momo_right>().speed = 0.05f;
 
     var sound = new GameObject("sound");
     sound.AddComponent<AudioSource>();

@@ -39,22 +39,20 @@ public abstract class Level
     protected static (momo_left, momo_right) Legs()
     {
         Sound();
-        var left = Put("left", -10, 0, "Player");
-        left.AddComponent<SpriteRenderer>();
-        left.AddComponent<body_hantei>();
-        var toe1 = Put("tumasaki1", -10, -20, "Player");
-        toe1.AddComponent<SpriteRenderer>();
-        toe1.AddComponent<body_hanteiLL>();
-        var right = Put("right", 10, 0, "Player");
-        right.AddComponent<SpriteRenderer>();
-        right.AddComponent<body_hanteiR>();
-        var toe2 = Put("tumasaki2", 10, -20, "Player");
-        toe2.AddComponent<SpriteRenderer>();
-        toe2.AddComponent<body_hanteiRR>();
-        var momoLeft = left.AddComponent<momo_left>();
-        var momoRight = right.AddComponent<momo_right>();
-        momoLeft.speed = momoRight.speed = speed;
-        return (momoLeft, momoRight);
+        var left = Part<body_hantei>("left", -10, 0).AddComponent<momo_left>();
+        Part<body_hanteiLL>("tumasaki1", -10, -20);
+        var right = Part<body_hanteiR>("right", 10, 0).AddComponent<momo_right>();
+        Part<body_hanteiRR>("tumasaki2", 10, -20);
+        left.speed = right.speed = speed;
+        return (left, right);
+    }
+
+    static GameObject Part<T>(string name, float x, float y) where T : MonoBehaviour, new()
+    {
+        var part = Put(name, x, y, "Player");
+        part.AddComponent<SpriteRenderer>();
+        part.AddComponent<T>();
+        return part;
     }
 
     protected static void Hold(float h, float v, int frames)
