@@ -54,9 +54,9 @@ public class JobTests : Level
         Assert.Equal(0.9f, hit.material.color.g);
         Assert.Equal(9, (int)leg.q);
 
-        Hold(side, -1, 10);
-        Assert.Equal((0, 10), ((int)leg.q, (int)leg.a));
-        Assert.Equal(0.91f, toe.material.color.g);
+        Hold(side, -1, 12);
+        Assert.Equal((0, 12), ((int)leg.q, (int)leg.a));
+        Assert.Equal(0.9f, toe.material.color.g);
         Hold(0, 0, 20);
         Assert.Equal((0, 0), ((int)leg.q, (int)leg.a));
     }

@@ -52,6 +52,7 @@ public class body_hantei : MonoBehaviour
 
             Debug.Log("kurage_on");
 
+            StopCoroutine("WaitForIt");
             StartCoroutine("WaitForIt");
 
             

@@ -42,6 +42,7 @@ public class body_hanteiR : MonoBehaviour {
             SoundManager.Instance.PlaySE(SEName.Damage);
             renderer.material.color = new Color(1f, 0.5f, 0.5f, 1f);
             damage = true;
+            StopCoroutine("WaitForIt");
             StartCoroutine("WaitForIt");
 
 

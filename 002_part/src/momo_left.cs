@@ -29,7 +29,7 @@ public class momo_left : MonoBehaviour {
 
         }
 
-        if ((a <= tsuru) && (q % 10 == 0))
+        if ((a <= tsuru) && (a % 10 == 0))
         {
 
             WaitForIt2();

@@ -31,7 +31,7 @@ public class momo_right : MonoBehaviour {
 
         }
 
-        if ((a <= tsuru) && (q % 10 == 0))
+        if ((a <= tsuru) && (a % 10 == 0))
         {
 
             WaitForIt2();

@@ -139,6 +139,7 @@ namespace UnityEngine
     class Routine
     {
         internal MonoBehaviour owner;
+        internal string name;
         internal IEnumerator routine;
         internal float at;
 
