@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class resizeImg : MonoBehaviour
 {
     public float fixWidth=640;

@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class resizeText : MonoBehaviour
 {
     public float fixWidth=640;
