@@ -25,14 +25,14 @@ public class momo_left : MonoBehaviour {
         if ((q <= tsuru)&&(q%10==0))
         {
 
-            WaitForIt();
+            tintLeg();
 
         }
 
         if ((a <= tsuru) && (a % 10 == 0))
         {
 
-            WaitForIt2();
+            tintToe();
 
         }
     
@@ -171,36 +171,28 @@ public class momo_left : MonoBehaviour {
     /// ts = (tsuru - q) / tsuru. With tsuru 100 and q 30, ts is 0.7. The float m keeps this from
     /// being integer division, which would give 0.
     /// </summary>
-    public void WaitForIt()
+    public void tintLeg()
     {
         body_hantei mutekila = this.GetComponent<body_hantei>();
 
-        float s;
-
         float m= q;
 
-        s  = (tsuru - m) / tsuru;
-
-        mutekila.ts = s;
+        mutekila.ts = (tsuru - m) / tsuru;
     }
 
     /// <summary>
     /// Same mapping for a, applied to the body_hanteiLL on the object named tumasaki1. The Find and
     /// component lookup run every time the tint refreshes.
     /// </summary>
-    public void WaitForIt2()
+    public void tintToe()
     {
-        GameObject mutekila = GameObject.Find("tumasaki1");
-
-        body_hanteiLL mm = mutekila.GetComponent<body_hanteiLL>();
-
-        float mutekiz;
+        body_hanteiLL tumasaki = GameObject.Find("tumasaki1").GetComponent<body_hanteiLL>();
 
         float z = a;
 
-        mutekiz = (tsuru - z) / tsuru;
+        float mutekiz = (tsuru - z) / tsuru;
 
-        mm.ts = mutekiz;
+        tumasaki.ts = mutekiz;
 
 
         Debug.Log("f"+ mutekiz+" q"+q);

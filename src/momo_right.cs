@@ -27,14 +27,14 @@ public class momo_right : MonoBehaviour {
         if ((q <= tsuru) && (q % 10 == 0))
         {
 
-            WaitForIt();
+            tintLeg();
 
         }
 
         if ((a <= tsuru) && (a % 10 == 0))
         {
 
-            WaitForIt2();
+            tintToe();
 
         }
 
@@ -171,36 +171,28 @@ public class momo_right : MonoBehaviour {
     /// ts = (tsuru - q) / tsuru. With tsuru 100 and q 40, ts is 0.6. The float m keeps this from
     /// being integer division.
     /// </summary>
-    public void WaitForIt()
+    public void tintLeg()
     {
         body_hanteiR mutekila2 = this.GetComponent<body_hanteiR>();
 
-        float s;
-
         float m = q;
 
-        s = (tsuru-m )/ tsuru;
-
-        mutekila2.ts = s;
+        mutekila2.ts = (tsuru - m) / tsuru;
     }
 
     /// <summary>
     /// Same mapping for a, applied to the body_hanteiRR on the object named tumasaki2, found by
     /// name on every refresh.
     /// </summary>
-    public void WaitForIt2()
+    public void tintToe()
     {
-        GameObject mutekila2 = GameObject.Find("tumasaki2");
-
-        body_hanteiRR mm = mutekila2.GetComponent<body_hanteiRR>();
-
-        float mutekiz;
+        body_hanteiRR tumasaki = GameObject.Find("tumasaki2").GetComponent<body_hanteiRR>();
 
         float z2 = a;
 
-        mutekiz = (tsuru - z2) / tsuru;
+        float mutekiz = (tsuru - z2) / tsuru;
 
-        mm.ts = mutekiz;
+        tumasaki.ts = mutekiz;
 
 
         Debug.Log("f" + mutekiz+ " q" + q);
