@@ -16,12 +16,8 @@ public class kieru : MonoBehaviour {
 
     IEnumerator WaitForIt()
     {
-        float d;
-
         // The lifetime is picked once, at random between Des and Des2 seconds.
-        d = Random.Range(Des, Des2);
-
-        yield return new WaitForSeconds(d);
+        yield return new WaitForSeconds(Random.Range(Des, Des2));
         Destroy(gameObject);
     }
 }

@@ -23,11 +23,7 @@ public class propela : MonoBehaviour {
         if (pro_on)
         {
 
-            float Z;
-
-            Z = UnityEngine.Random.Range(speedA, speedB);
-
-            transform.Rotate(0, 0, Z);
+            transform.Rotate(0, 0, UnityEngine.Random.Range(speedA, speedB));
 
             Debug.Log("spin");
 
