@@ -12,8 +12,8 @@ public class resizeText : MonoBehaviour
 
     public void Start ()
     {
-        // Unscaled font size and offset are stored once. The locals in fontResize shadow these
-        // fields, so the stored values are never overwritten.
+        // Unscaled font size and offset are stored once. The offset locals in fontResize shadow
+        // these fields, so the stored values are never overwritten.
         fixFontSize =guiText.fontSize;
         pixX =guiText.pixelOffset.x;
         pixY =guiText.pixelOffset.y;
@@ -50,7 +50,7 @@ public class resizeText : MonoBehaviour
 
         
         // The int cast truncates, so small results round down.
-        var fixFontSize =(int)(this.fixFontSize *(persent /100));
+        var fontSize =(int)(fixFontSize *(persent /100));
 
 
         var pixX =(int)(this.pixX * (persent /100));
@@ -58,7 +58,7 @@ public class resizeText : MonoBehaviour
         var pixY =(int)(this.pixY * (persent /100));
 
 
-        guiText.fontSize =fixFontSize;
+        guiText.fontSize =fontSize;
         var offset =guiText.pixelOffset;
         offset.x =pixX;
         offset.y =pixY;
